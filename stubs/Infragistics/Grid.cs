@@ -219,6 +219,14 @@ namespace Infragistics.Win.UltraWinGrid
         {
             SelectNextControl(null, true, true, true, false);
         }
+
+        // The grid focuses its editing control when an exit is cancelled: the focus goes on to the
+        // control inside.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            SelectNextControl(null, true, true, true, false);
+        }
     }
 
     public class InitializeRowEventArgs : EventArgs
