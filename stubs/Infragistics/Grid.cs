@@ -69,6 +69,7 @@ namespace Infragistics.Win.UltraWinGrid
             base.OnCellValidating(e);
         }
 
+        // With EnterEditModeAndClick one click on the cell enters edit mode.
         protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
         {
             base.OnCellMouseDown(e);
@@ -88,10 +89,8 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public UltraGridBand(string key, int parentIndex)
         {
-            Key = key;
         }
 
-        public string Key { get; }
         public List<object> Columns { get; } = new List<object>();
     }
 
