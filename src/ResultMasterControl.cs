@@ -22,6 +22,7 @@ namespace WindowsFormsApplication1
                 _result = value;
                 updateUI();
                 PropertyChanged += new PropertyChangedEventHandler(result_PropertyChanged);
+                _propertyChangedDelegate?.Invoke(this, new PropertyChangedEventArgs(nameof(Result)));
             }
         }
 

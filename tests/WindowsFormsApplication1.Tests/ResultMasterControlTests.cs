@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -16,14 +17,19 @@ namespace WindowsFormsApplication1.Tests
                 form.Show();
                 TextBox editor = (TextBox)control.Controls.Find("answerUltraTextEditor", false).Single();
 
+                List<string> changes = new List<string>();
+                control.PropertyChanged += (sender, e) => changes.Add(e.PropertyName + " " + control.Result);
+
                 control.Result = "12";
                 Assert.Equal("12", editor.Text);
                 Assert.False(control.Updated);
+                Assert.Equal(new[] { "Result 12" }, changes);
 
                 editor.SelectAll();
                 Keyboard.Type(editor, "12345678901");
                 Assert.Equal("1234567890", control.Result);
                 Assert.True(control.Updated);
+                Assert.Equal("Result 1234567890", changes.Last());
             }
         }
 
