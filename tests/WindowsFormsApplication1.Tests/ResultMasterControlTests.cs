@@ -43,7 +43,7 @@ namespace WindowsFormsApplication1.Tests
                 form.Controls.Add(control);
                 form.Controls.Add(other);
                 form.Show();
-                TextBox editor = (TextBox)control.Controls.Find("answerUltraTextEditor", false).Single();
+                Control editor = control.Controls.Find("answerUltraTextEditor", false).Single();
 
                 editor.Focus();
                 Keyboard.Press(editor, Keys.Tab);
